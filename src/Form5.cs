@@ -228,13 +228,14 @@ namespace WindowsFormsApplication1
 
                     new_desk_3 = stringReader2.ReadLine();
 
-                    // Lines like "---3/12---" mark the start of an entry. The counter reaches 10
-                    // on the marker of the eleventh entry on the page.
+                    // Lines like "---3/12---" mark the start of an entry. The marker that opens a
+                    // page is not counted, so the counter reaches 10 on the marker of the eleventh
+                    // entry on the page.
                     Regex regex2 = new System.Text.RegularExpressions.Regex(@"---\d*/\d*---");
 
                     bool bln2 = regex2.IsMatch(new_desk_3);
 
-                    if (bln2 == true)
+                    if (bln2 == true && new_desk_4 != null)
                     {
                         desk_kensuu_1 = desk_kensuu_1 + 1;
                     }
