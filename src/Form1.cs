@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -15,6 +16,9 @@ namespace WindowsFormsApplication1
         public Form7 Form7Obj;
 
         Thread thread_1;
+
+        // 最後に読み込みを開始した分 (yyyyMMddHHmm)
+        string yomikomi_fun_1;
 
 
         public Form1()
@@ -54,11 +58,15 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// exe と同じフォルダの desk_new.txt を UTF-8 で読み込む。
+        /// exe と同じフォルダの desk_new.txt を UTF-8 で読み込む。読み込み中は panel2 を赤にし、
+        /// 読み込めたら d_n を立てて、Form5 が次の行で緑に戻す。
         /// </summary>
         public void desk_new_yomikomi_1()
         {
             kanri_new.new_yomikomikaishi_1 = true;
+            yomikomi_fun_1 = DateTime.Now.ToString("yyyyMMddHHmm");
+            kanri_new.d_n = false;
+            Form5Obj.panel2.BackColor = Color.Red;
 
             string desk_new_path_1 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "desk_new.txt");
             string desk_new_bun_1 = null;
@@ -70,6 +78,8 @@ namespace WindowsFormsApplication1
             if (string.IsNullOrEmpty(desk_new_bun_1) == false)
             {
                 kanri_new.desk_new_bun_2_1 = desk_new_bun_1;
+                kanri_new.nowtime_3_1 = DateTime.Now;
+                kanri_new.d_n = true;
             }
             else
             {
@@ -80,11 +90,18 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// 現在時を表示する。
+        /// 現在時を表示し、読み込みの時刻の 0 分になったら desk_new.txt を読み込み直す。
         /// </summary>
         public void genzaiji_1()
         {
-            label1.Text = "現在時刻 " + DateTime.Now.ToString("HH:mm:ss");
+            DateTime genzai_1 = DateTime.Now;
+            label1.Text = "現在時刻 " + genzai_1.ToString("HH:mm:ss");
+
+            if (genzai_1.Hour == int.Parse(kanri_new.new_soushin_jikan_1) && genzai_1.Minute == 0
+                && kanri_new.new_yomikomikaishi_1 == false && genzai_1.ToString("yyyyMMddHHmm") != yomikomi_fun_1)
+            {
+                desk_new_yomikomi_1();
+            }
         }
 
     }

@@ -19,21 +19,20 @@ namespace Tests
         readonly string sample = File.ReadAllText(desk_new_path);
         Form1 form1;
 
-        // Starts the program as Program.Main does, with the reload hour away from now.
-        Form1 Start()
+        // Starts the program as Program.Main does.
+        void Start()
         {
             form1 = new Form1();
             form1.Show();
-            form1.kanri_new.new_soushin_jikan_1 = ((DateTime.Now.Hour + 12) % 24).ToString();
-            return form1;
         }
 
         // Pumps messages while the worker thread runs display passes on this thread. The next pass
         // begins by clearing label1 (blinks clear it only after NowLoading): there Form5 is
         // disposed, which ends the worker's loop, and that pass is cut short. Returns what the
-        // finished pass left in label1.
+        // finished pass left in label1. The reload hour is set away from now.
         static string RunOnePass(Form5 form5)
         {
+            form5.Form1Obj.kanri_new.new_soushin_jikan_1 = ((DateTime.Now.Hour + 12) % 24).ToString();
             string previous = "", left = null;
             form5.label1.TextChanged += (sender, e) =>
             {
@@ -75,6 +74,7 @@ namespace Tests
             Assert.Same(form1, form1.Form7Obj.Form1Obj);
             Assert.Equal(sample, form1.kanri_new.desk_new_bun_2_1);
             Assert.False(form1.kanri_new.new_yomikomikaishi_1);
+            Assert.Equal("6", form1.kanri_new.new_soushin_jikan_1);
         }
 
         [Fact]
@@ -94,7 +94,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Missing_file_shows_the_message()
+        public void Missing_file_shows_the_message_and_leaves_the_lamp_red()
         {
             File.Delete(desk_new_path);
             Start();
@@ -104,6 +104,26 @@ namespace Tests
             Assert.Null(form1.kanri_new.desk_new_bun_2_1);
             Assert.Contains("desk_new.txt", form1.kanri_new.desk_new_hyouji_1);
             Assert.Equal(form1.kanri_new.desk_new_hyouji_1 + "\r\nしばらくお待ちください...", left);
+            Assert.False(form1.kanri_new.d_n);
+            Assert.Equal(Color.Red, form1.Form5Obj.panel2.BackColor);
+        }
+
+        [Fact]
+        public void Reading_a_changed_file_takes_its_text_and_the_next_pass_turns_the_lamp_lime()
+        {
+            Start();
+            form1.Form5Obj.panel2.BackColor = Color.Lime;
+            form1.Form7Obj.trackBar2.Value = 0;
+            string changed = "---1/1---\r\n新しい求人\r\n";
+            File.WriteAllText(desk_new_path, changed);
+
+            form1.desk_new_yomikomi_1();
+
+            Assert.Equal(changed, form1.kanri_new.desk_new_bun_2_1);
+            Assert.True(form1.kanri_new.d_n);
+            Assert.Equal(Color.Red, form1.Form5Obj.panel2.BackColor);
+            Assert.Equal("---1/1---\r\n新しい求人", RunOnePass(form1.Form5Obj));
+            Assert.Equal(Color.Lime, form1.Form5Obj.panel2.BackColor);
         }
 
         [Fact]
