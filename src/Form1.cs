@@ -15,8 +15,6 @@ namespace WindowsFormsApplication1
         public Form5 Form5Obj;
         public Form7 Form7Obj;
 
-        Thread thread_1;
-
         // 最後に読み込みを開始した分 (yyyyMMddHHmm)
         string yomikomi_fun_1;
 
@@ -43,7 +41,7 @@ namespace WindowsFormsApplication1
 
             desk_new_yomikomi_1();
 
-            thread_1 = new Thread(new ThreadStart(desk_new_hyouji_3_1));
+            Thread thread_1 = new Thread(new ThreadStart(desk_new_hyouji_3_1));
             thread_1.IsBackground = true;
             thread_1.Start();
         }
