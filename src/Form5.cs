@@ -140,7 +140,7 @@ namespace WindowsFormsApplication1
                 Application.DoEvents();
             }
 
-            if (Form7Obj.Form1Obj.kanri_new.new_yomikomikaishi_1 == false && Form7Obj.Form1Obj.kanri_new.desk_new_bun_2_1 != null)
+            if (Form7Obj.Form1Obj.kanri_new.new_yomikomikaishi_1 == false && string.IsNullOrEmpty(Form7Obj.Form1Obj.kanri_new.desk_new_bun_2_1) == false)
             {
                 // Only runs when text is present and no reload is in progress. If a reload began
                 // during the 5-second phase, the pass ends with nothing shown.

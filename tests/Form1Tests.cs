@@ -94,6 +94,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Display_pass_over_empty_text_ends_without_an_exception()
+        {
+            // Wired as Form1_Load does, with no worker thread: the pass runs on this thread.
+            form1 = new Form1();
+            form1.Form7Obj = new Form7 { Form1Obj = form1 };
+            form1.Form5Obj = new Form5 { Form7Obj = form1.Form7Obj, Form1Obj = form1 };
+            form1.kanri_new.new_soushin_jikan_1 = ((DateTime.Now.Hour + 12) % 24).ToString();
+            form1.kanri_new.desk_new_bun_2_1 = "";
+
+            form1.Form5Obj.desk_new_hyouji_2_1();
+
+            Assert.Equal("", form1.Form5Obj.label1.Text);
+        }
+
+        [Fact]
         public void Missing_file_shows_the_message_and_leaves_the_lamp_red()
         {
             File.Delete(desk_new_path);
