@@ -20,7 +20,7 @@ namespace WindowsFormsApplication1
             this.panel1 = new System.Windows.Forms.Panel();
             this.label2 = new System.Windows.Forms.Label();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.終了ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.掲示板設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.設定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.終了ToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.label3 = new System.Windows.Forms.Label();
@@ -61,20 +61,20 @@ namespace WindowsFormsApplication1
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.終了ToolStripMenuItem});
+            this.掲示板設定ToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(137, 26);
             this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
             // 
-            // 終了ToolStripMenuItem
+            // 掲示板設定ToolStripMenuItem
             // 
-            this.終了ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.掲示板設定ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.設定ToolStripMenuItem,
             this.終了ToolStripMenuItem2});
-            this.終了ToolStripMenuItem.Name = "終了ToolStripMenuItem";
-            this.終了ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.終了ToolStripMenuItem.Text = "掲示板設定";
-            this.終了ToolStripMenuItem.MouseEnter += new System.EventHandler(this.終了ToolStripMenuItem_MouseEnter);
+            this.掲示板設定ToolStripMenuItem.Name = "掲示板設定ToolStripMenuItem";
+            this.掲示板設定ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.掲示板設定ToolStripMenuItem.Text = "掲示板設定";
+            this.掲示板設定ToolStripMenuItem.MouseEnter += new System.EventHandler(this.掲示板設定ToolStripMenuItem_MouseEnter);
             // 
             // 設定ToolStripMenuItem
             // 
@@ -148,7 +148,7 @@ namespace WindowsFormsApplication1
         }
 
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem 終了ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 掲示板設定ToolStripMenuItem;
         public System.Windows.Forms.Label label1;
         public System.Windows.Forms.Panel panel1;
         public System.Windows.Forms.Label label2;

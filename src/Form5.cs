@@ -463,7 +463,7 @@ namespace WindowsFormsApplication1
 
         }
 
-        private void 終了ToolStripMenuItem_MouseEnter(object sender, EventArgs e)
+        private void 掲示板設定ToolStripMenuItem_MouseEnter(object sender, EventArgs e)
         {
 
         }
